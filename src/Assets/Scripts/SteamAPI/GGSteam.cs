@@ -37,7 +37,7 @@ namespace BelviFen
 
         public static void LeaveLobby()
         {
-            (ActiveLobby)?.Leave();
+            ActiveLobby?.Leave();
             ActiveLobby = null;
         }
     }
